@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class NoRotation:MonoBehaviour
+{
+    private void Update()
+    {
+       transform.rotation= Quaternion.identity;
+    }
+}

@@ -1,0 +1,50 @@
+using GoogleMobileAds.Api;
+using HutongGames.PlayMaker;
+using HutongGames.PlayMaker.Actions;
+using Together;
+using UnityEngine;
+using UnityEngine.Serialization;
+using Debug = UnityEngine.Debug;
+
+public class ShowRewardedVideo:FsmStateAction
+{
+   public  FsmEvent Completed;
+   public  FsmEvent Failed;
+   public  FsmEvent NoLoad;
+   private  bool over;
+   public override void OnEnter()
+   {
+       if (Application.platform==RuntimePlatform.WindowsEditor)
+       {
+           Fsm.Event(Completed);
+           return;
+       }
+       over = false;
+       if (RewardBasedVideoAd.Instance.IsLoaded())
+       {
+          
+           RewardBasedVideoAd.Instance.Show();
+           RewardBasedVideoAd.Instance.OnAdRewarded += (sender, args) =>
+           {
+               over = true;
+           };
+           RewardBasedVideoAd.Instance.OnAdClosed += (sender, args) =>
+           {
+               Instance<InitializAds>.instance.LoadRewardBasedVideoAd();
+               if (over)
+               {
+                   Fsm.Event(Completed);
+               }
+               else
+               {
+                   Fsm.Event(Failed); 
+               }
+            
+           };
+       }
+       else
+       {
+           Fsm.Event(NoLoad);
+       }
+   }
+}
