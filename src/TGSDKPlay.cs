@@ -1,4 +1,3 @@
-using Assets.Scripts;
 using HutongGames.PlayMaker;
 using  Together;
 using UnityEngine;

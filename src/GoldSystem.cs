@@ -1,0 +1,9 @@
+public class GoldSystem
+{
+    public int gold;
+
+    public void AddGold(int amount)
+    {
+        gold += amount;
+    }
+}
