@@ -26,6 +26,7 @@ public class Program
     {
         var manager = Build(args.Length > 0 ? args[0] : "48");
         var born = new Dictionary<GameObject, float>();
+        var end = Time.time + 600;
         do
         {
             Engine.Frame();
@@ -42,7 +43,7 @@ public class Program
                 Console.WriteLine($"{Time.time:F2}s {monster.name} dies, enemyAmount {manager.enemyAmount}");
             }
         }
-        while (manager.enemyAmount > 0 && Time.time < 600);
+        while (manager.enemyAmount > 0 && Time.time < end);
         Console.WriteLine(manager.enemyAmount == 0 ? "Wave cleared" : "Time is up");
     }
 

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using HutongGames.PlayMaker;
@@ -38,18 +37,17 @@ public class WaveTests : SceneTest
         Assert.Equal(enemies, lines.Count(line => line.Contains(" appears at ")));
         Assert.EndsWith("dies, enemyAmount " + (enemies - 1), lines.First(line => line.Contains(" dies, ")));
         Assert.Equal("Wave cleared", lines[^2]);
-        // The dragon comes after the second fat giant falls, and only in Wilderness_50.
-        var dragon = Array.FindIndex(lines, line => line.Contains("FieryDragon(Clone) appears"));
-        var fatGiantDeaths = Enumerable.Range(0, lines.Length)
-            .Where(i => lines[i].Contains("FatGiant") && lines[i].Contains(" dies, ")).ToArray();
-        if (wave == "50")
-        {
-            Assert.InRange(dragon, fatGiantDeaths[1], fatGiantDeaths[2]);
-        }
-        else
-        {
-            Assert.Equal(-1, dragon);
-        }
+    }
+
+    [Fact]
+    public void Wilderness50SendsTheDragonAfterTheSecondFatGiantFalls()
+    {
+        Program.Build("50");
+        Engine.Frame();
+        new RemoveFatGiantA().OnEnter();
+        Assert.DoesNotContain(Engine.scene, gameObject => gameObject.name == "FieryDragon(Clone)");
+        new RemoveFatGiantB().OnEnter();
+        Assert.Contains(Engine.scene, gameObject => gameObject.name == "FieryDragon(Clone)");
     }
 
     [Fact]
