@@ -8,20 +8,75 @@ public class RecordingWave : Wilderness
 {
     public readonly List<string> calls = new List<string>();
 
-    public override void RemoveAssassin() => calls.Add("Assassin");
-    public override void RemoveBigSkeleton() => calls.Add("BigSkeleton");
-    public override void RemoveBigSlime() => calls.Add("BigSlime");
-    public override void RemoveLittleCannibalFlower() => calls.Add("CannibalFlower");
-    public override void RemoveDragon() => calls.Add("Dragon");
-    public override void RemoveFatGiantA() => calls.Add("FatGiantA");
-    public override void RemoveFatGiantB() => calls.Add("FatGiantB");
-    public override void RemoveGhoul(Transform transform) => calls.Add("Ghoul " + transform.gameObject.name);
-    public override void RemoveGold() => calls.Add("Gold");
-    public override void RemoveLittleSlime() => calls.Add("LittleSlime");
-    public override void RemoveMasterGoblin(Transform transform) => calls.Add("MasterGoblin " + transform.gameObject.name);
-    public override void RemoveSkeleton() => calls.Add("Skeleton");
-    public override void OpenBox(Transform transform) => calls.Add("OpenBox " + transform.gameObject.name);
-    public override void ClosemMrchant() => calls.Add("CloseMerchant");
+    public override void RemoveAssassin()
+    {
+        calls.Add("Assassin");
+    }
+
+    public override void RemoveBigSkeleton()
+    {
+        calls.Add("BigSkeleton");
+    }
+
+    public override void RemoveBigSlime()
+    {
+        calls.Add("BigSlime");
+    }
+
+    public override void RemoveLittleCannibalFlower()
+    {
+        calls.Add("CannibalFlower");
+    }
+
+    public override void RemoveDragon()
+    {
+        calls.Add("Dragon");
+    }
+
+    public override void RemoveFatGiantA()
+    {
+        calls.Add("FatGiantA");
+    }
+
+    public override void RemoveFatGiantB()
+    {
+        calls.Add("FatGiantB");
+    }
+
+    public override void RemoveGhoul(Transform transform)
+    {
+        calls.Add("Ghoul " + transform.gameObject.name);
+    }
+
+    public override void RemoveGold()
+    {
+        calls.Add("Gold");
+    }
+
+    public override void RemoveLittleSlime()
+    {
+        calls.Add("LittleSlime");
+    }
+
+    public override void RemoveMasterGoblin(Transform transform)
+    {
+        calls.Add("MasterGoblin " + transform.gameObject.name);
+    }
+
+    public override void RemoveSkeleton()
+    {
+        calls.Add("Skeleton");
+    }
+
+    public override void OpenBox(Transform transform)
+    {
+        calls.Add("OpenBox " + transform.gameObject.name);
+    }
+
+    public override void ClosemMrchant()
+    {
+        calls.Add("CloseMerchant");
+    }
 }
 
 public class WaveTests : SceneTest
