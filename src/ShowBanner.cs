@@ -14,5 +14,6 @@ public class ShowBanner:FsmStateAction
         }
 
         Instance<InitializAds>.instance.LoadBannerView();
+        Finish();
     }
 }

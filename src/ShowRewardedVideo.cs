@@ -1,3 +1,4 @@
+using System;
 using GoogleMobileAds.Api;
 using HutongGames.PlayMaker;
 using HutongGames.PlayMaker.Actions;
@@ -24,12 +25,15 @@ public class ShowRewardedVideo:FsmStateAction
        {
           
            RewardBasedVideoAd.Instance.Show();
-           RewardBasedVideoAd.Instance.OnAdRewarded += (sender, args) =>
+           EventHandler<Reward> rewarded = (sender, args) =>
            {
                over = true;
            };
-           RewardBasedVideoAd.Instance.OnAdClosed += (sender, args) =>
+           EventHandler<EventArgs> closed = null;
+           closed = (sender, args) =>
            {
+               RewardBasedVideoAd.Instance.OnAdRewarded -= rewarded;
+               RewardBasedVideoAd.Instance.OnAdClosed -= closed;
                Instance<InitializAds>.instance.LoadRewardBasedVideoAd();
                if (over)
                {
@@ -41,6 +45,8 @@ public class ShowRewardedVideo:FsmStateAction
                }
             
            };
+           RewardBasedVideoAd.Instance.OnAdRewarded += rewarded;
+           RewardBasedVideoAd.Instance.OnAdClosed += closed;
        }
        else
        {

@@ -24,7 +24,7 @@ public class TGSDKPlay:FsmStateAction
             {
                 Finish();
             }; 
-            TGSDK.AdCloseCallback+= (scene, name, award)=>
+            TGSDK.AdCloseCallback= (scene, name, award)=>
             {
                 if (award)
                 {

@@ -43,7 +43,7 @@ public class Wilderness_50 : Wilderness
         if (!isSpawnB)
         {
             isSpawnB = true;
-            Instance<AttackSenceManager>.instance.CreatFat(Instance<AttackSenceManager>.instance.fatGiantA);
+            Instance<AttackSenceManager>.instance.CreatFat(Instance<AttackSenceManager>.instance.fatGiantB);
         }
     }
      int death;

@@ -39,6 +39,7 @@ public class AdTests : SceneTest
                 action.OnEnter();
                 action.OnEnter();
             }));
+        Assert.True(action.Finished);
     }
 
     [Fact]
@@ -64,8 +65,6 @@ public class AdTests : SceneTest
             Fsm = new Fsm(), Completed = new FsmEvent("Completed"), Failed = new FsmEvent("Failed"),
             NoLoad = new FsmEvent("NoLoad")
         };
-        ad.OnAdRewarded = null;
-        ad.OnAdClosed = null;
         action.OnEnter();
         Assert.False(ad.IsLoaded());
         Assert.Equal("Event: Completed\n", Output(() =>
@@ -74,7 +73,6 @@ public class AdTests : SceneTest
             ad.OnAdClosed(ad, EventArgs.Empty);
         }));
         Assert.True(ad.IsLoaded());
-        ad.OnAdClosed = null;
         action.OnEnter();
         Assert.Equal("Event: Failed\n", Output(() => ad.OnAdClosed(ad, EventArgs.Empty)));
         ad.Show();
@@ -90,10 +88,8 @@ public class AdTests : SceneTest
             Fsm = new Fsm(), scene = "reward", Complete = new FsmEvent("Complete"), Failed = new FsmEvent("Failed"),
             NoLoad = new FsmEvent("NoLoad")
         };
-        TGSDK.AdCloseCallback = null;
         Assert.Equal("TGSDK shows ad: reward\n", Output(action.OnEnter));
         Assert.Equal("Event: Complete\n", Output(() => TGSDK.AdCloseCallback("reward", "video", true)));
-        TGSDK.AdCloseCallback = null;
         action.OnEnter();
         Assert.Equal("Event: Failed\n", Output(() => TGSDK.AdCloseCallback("reward", "video", false)));
         Assert.False(action.Finished);

@@ -95,7 +95,7 @@ public class WaveTests : SceneTest
     }
 
     [Fact]
-    public void Wilderness50SendsTheDragonAfterTheSecondFatGiantFalls()
+    public void Wilderness50ReplacesEachFatGiantInKindAndSendsTheDragonAfterTheSecondFalls()
     {
         Program.Build("50");
         Engine.Frame();
@@ -103,6 +103,8 @@ public class WaveTests : SceneTest
         Assert.DoesNotContain(Engine.scene, gameObject => gameObject.name == "FieryDragon(Clone)");
         new RemoveFatGiantB().OnEnter();
         Assert.Contains(Engine.scene, gameObject => gameObject.name == "FieryDragon(Clone)");
+        Assert.Single(Engine.scene, gameObject => gameObject.name == "FatGiantA(Clone)");
+        Assert.Single(Engine.scene, gameObject => gameObject.name == "FatGiantB(Clone)");
     }
 
     [Fact]
