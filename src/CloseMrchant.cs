@@ -5,7 +5,7 @@ public class CloseMrchant : FsmStateAction
 {
     public override void OnEnter()
     {
-        Instance<AttackSenceManager>.instance.GetCurrentWaveSpawn().ClosemMrchant();
+        Instance<AttackSenceManager>.instance.GetCurrentWaveSpawn().CloseMerchant();
         Finish();
     }
 }

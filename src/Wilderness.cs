@@ -64,7 +64,7 @@ public class Wilderness : ScriptableObject
     {
     }
 
-    public virtual void ClosemMrchant()
+    public virtual void CloseMerchant()
     {
     }
 }

@@ -73,7 +73,7 @@ public class RecordingWave : Wilderness
         calls.Add("OpenBox " + transform.gameObject.name);
     }
 
-    public override void ClosemMrchant()
+    public override void CloseMerchant()
     {
         calls.Add("CloseMerchant");
     }
