@@ -15,13 +15,13 @@ public class PlayerHPBar:Instance<PlayerHPBar>
 
     public void UpdateHp()
     {
-        var i = FatKnight.Instance.HP/ FatKnight.Instance.MaxHp;
+        var ratio = FatKnight.Instance.HP/ FatKnight.Instance.MaxHp;
         tweener?.Pause();
        
-        if (i>1)
+        if (ratio>1)
         {
             hp.fillAmount = 1;
-            tweener = hp_2.DOFillAmount(i-1, 0.1f).SetUpdate(true);
+            tweener = hp_2.DOFillAmount(ratio-1, 0.1f).SetUpdate(true);
             hp_2.gameObject.SetActive(true);
             return;
         }
@@ -30,6 +30,6 @@ public class PlayerHPBar:Instance<PlayerHPBar>
             hp_2.gameObject.SetActive(false);
         }
 
-        tweener= hp.DOFillAmount(i, 0.1f).SetUpdate(true);
+        tweener= hp.DOFillAmount(ratio, 0.1f).SetUpdate(true);
     }
 }
