@@ -42,10 +42,10 @@ public class AttackSenceManager : Instance<AttackSenceManager>
 
     public Coroutine CreatSlimes(GameObject slime, int amount, float min, float max)
     {
-        return StartCoroutine(Creat(slime, amount, min, max));
+        return StartCoroutine(CreatOneByOne(slime, amount, min, max));
     }
 
-    private IEnumerator Creat(GameObject monster, int amount, float min, float max)
+    private IEnumerator CreatOneByOne(GameObject monster, int amount, float min, float max)
     {
         for (int i = 0; i < amount; i++)
         {

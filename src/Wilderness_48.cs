@@ -18,7 +18,7 @@ public class Wilderness_48 : Wilderness
     {
         Instance<AttackSenceManager>.instance.CreatMonsters(Instance<AttackSenceManager>.instance.GetCurrentScene()
             .Skeleton, 5, Random.Range(1, 3));
-        yield return Instance<AttackSenceManager>.instance.StartCoroutine(Creat());
+        yield return Instance<AttackSenceManager>.instance.StartCoroutine(CreatFatGiants());
         Instantiate(Instance<AttackSenceManager>.instance.ghoul, Instance<AttackSenceManager>.instance.ghoulPoint1,
             Quaternion.Euler(0, 180, 0));
         yield return new WaitForSeconds(Random.Range(3, 5));
@@ -26,7 +26,7 @@ public class Wilderness_48 : Wilderness
             Quaternion.identity);
     }
 
-    private static IEnumerator Creat()
+    private static IEnumerator CreatFatGiants()
     {
         for (int i = 0; i < 2; i++)
         {
@@ -35,39 +35,39 @@ public class Wilderness_48 : Wilderness
         }
     }
 
-    private int number = 2;
+    private int ghoulAmount = 2;
     public override void RemoveGhoul(Transform transform)
     {
-        if (number < 4)
+        if (ghoulAmount < 4)
         {
-            number++;
-            Instance<AttackSenceManager>.instance.StartCoroutine(Main2(transform.position, transform.rotation));
+            ghoulAmount++;
+            Instance<AttackSenceManager>.instance.StartCoroutine(RespawnGhoul(transform.position, transform.rotation));
         }
     }
-    private static IEnumerator Main2(Vector2 position, Quaternion rotation)
+    private static IEnumerator RespawnGhoul(Vector2 position, Quaternion rotation)
     {
         yield return new WaitForSeconds(2);
         Instantiate(Instance<AttackSenceManager>.instance.ghoul, position, rotation);
     }
 
-    private int FatGiant = 2;
+    private int fatGiantAmount = 2;
     private bool isCreatFlower;
     public override void RemoveFatGiantA()
     {
-        if (FatGiant < 4)
+        if (fatGiantAmount < 4)
         {
-            FatGiant++;
+            fatGiantAmount++;
             Instance<AttackSenceManager>.instance.CreatFat(Instance<AttackSenceManager>.instance.fatGiantA);
         }
 
         if (!isCreatFlower)
         {
             isCreatFlower = true;
-            Instance<AttackSenceManager>.instance.StartCoroutine(Main2());
+            Instance<AttackSenceManager>.instance.StartCoroutine(CreatFlowers());
         }
     }
 
-    private static IEnumerator Main2()
+    private static IEnumerator CreatFlowers()
     {
         Instantiate(Instance<AttackSenceManager>.instance.wildCannibals);
         yield return new WaitForSeconds(Random.Range(4, 7));

@@ -20,12 +20,12 @@ public class Wilderness_49 : Wilderness
             .Skeleton, 2, Random.Range(1, 3));
         Instance<AttackSenceManager>.instance.CreatMonsters(Instance<AttackSenceManager>.instance.GetCurrentScene()
             .BigSkeleton, 5, Random.Range(1, 3));
-        yield return Instance<AttackSenceManager>.instance.StartCoroutine(Creat());
-        Instance<AttackSenceManager>.instance.StartCoroutine(Creatplant());
+        yield return Instance<AttackSenceManager>.instance.StartCoroutine(CreatFatGiants());
+        Instance<AttackSenceManager>.instance.StartCoroutine(CreatFlowers());
 
     }
 
-    private static IEnumerator Creatplant()
+    private static IEnumerator CreatFlowers()
     {
         Instantiate(Instance<AttackSenceManager>.instance.wildCannibals);
         yield return new WaitForSeconds(Random.Range(4, 7));
@@ -34,26 +34,26 @@ public class Wilderness_49 : Wilderness
 
     public override void RemoveFatGiantB()
     {
-        if (FatGiant < 4)
+        if (fatGiantAmount < 4)
         {
-            FatGiant++;
+            fatGiantAmount++;
             Instance<AttackSenceManager>.instance.CreatFat(Instance<AttackSenceManager>.instance.fatGiantB);
         }
     }
 
     public override void RemoveLittleCannibalFlower()
     {
-        if (CannibalFlower < 5)
+        if (cannibalFlowerAmount < 5)
         {
-            CannibalFlower++;
+            cannibalFlowerAmount++;
             Instantiate(Instance<AttackSenceManager>.instance.wildCannibals);
         }
     }
 
-    private int FatGiant = 2;
-    private int CannibalFlower = 2;
+    private int fatGiantAmount = 2;
+    private int cannibalFlowerAmount = 2;
 
-    private static IEnumerator Creat()
+    private static IEnumerator CreatFatGiants()
     {
         for (int i = 0; i < 2; i++)
         {

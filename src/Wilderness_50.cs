@@ -64,11 +64,11 @@ public class Wilderness_50 : Wilderness
         Instance<AttackSenceManager>.instance.CreatFat(Instance<AttackSenceManager>.instance.fatGiantA);
         yield return new WaitForSeconds(Random.Range(1,3));
         Instance<AttackSenceManager>.instance.CreatFat(Instance<AttackSenceManager>.instance.fatGiantB);
-        Instance<AttackSenceManager>.instance.StartCoroutine(Creat());
+        Instance<AttackSenceManager>.instance.StartCoroutine(CreatFlowers());
     }
 
     
-    private static IEnumerator Creat()
+    private static IEnumerator CreatFlowers()
     {
         Instantiate(Instance<AttackSenceManager>.instance.wildCannibals);
         yield return new WaitForSeconds(Random.Range(4, 7));

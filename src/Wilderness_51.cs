@@ -49,16 +49,16 @@ public class Wilderness_51 : Wilderness
             Instantiate(Instance<AttackSenceManager>.instance.wildCannibals);
         }
     }
-    private int number = 2;
+    private int ghoulAmount = 2;
     public override void RemoveGhoul(Transform transform)
     {
-        if (number < 4)
+        if (ghoulAmount < 4)
         {
-            number++;
-            Instance<AttackSenceManager>.instance.StartCoroutine(Main2(transform.position, transform.rotation));
+            ghoulAmount++;
+            Instance<AttackSenceManager>.instance.StartCoroutine(RespawnGhoul(transform.position, transform.rotation));
         }
     }
-    private static IEnumerator Main2(Vector2 position, Quaternion rotation)
+    private static IEnumerator RespawnGhoul(Vector2 position, Quaternion rotation)
     {
         yield return new WaitForSeconds(2);
         Instantiate(Instance<AttackSenceManager>.instance.ghoul, position, rotation);
